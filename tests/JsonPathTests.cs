@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using System.Linq;
+using Antlr4.Runtime;
+using Antlr4.Runtime.Tree;
+using Xunit;
+
+namespace Tests
+{
+    public class JsonPathTests
+    {
+        private class Recorder : JsonPathBaseVisitor<object?>
+        {
+            public List<string> Rules { get; } = new();
+
+            public override object? VisitChildren(IRuleNode node)
+            {
+                Rules.Add($"{node.GetType().Name[..^7]} {node.GetText()}");
+                return base.VisitChildren(node);
+            }
+        }
+
+        private static (int Errors, List<string> Rules) Parse(string expression)
+        {
+            var parser = new JsonPathParser(new CommonTokenStream(new JsonPathLexer(new AntlrInputStream(expression))));
+            var recorder = new Recorder();
+            recorder.Visit(parser.start());
+            return (parser.NumberOfSyntaxErrors, recorder.Rules);
+        }
+
+        [Fact]
+        public void ParsesAndVisitsWholeExpression()
+        {
+            var (errors, rules) = Parse("$.book[?(@.price < 10)]");
+            Assert.Equal(0, errors);
+            Assert.Equal(new[]
+            {
+                "Start $.book[?(@.price<10)]<EOF>", "Path $.book[?(@.price<10)]", "PathBase $",
+                "Sequence .book[?(@.price<10)]", "SequenceItem .book", "Identity book",
+                "SequenceItem [?(@.price<10)]", "Filter [?(@.price<10)]", "QueryRelational @.price<10",
+                "Operand @.price", "Path @.price", "PathBase @", "Sequence .price", "SequenceItem .price",
+                "Identity price", "Operand 10",
+            }, rules);
+        }
+
+        [Theory]
+        [InlineData("$..author", "SequenceItem ..author")]
+        [InlineData("$.store.*", "SequenceItem .*")]
+        [InlineData("$.book[0,2]", "Bracket [0,2]")]
+        [InlineData("$['store','name']", "String 'name'")]
+        [InlineData("$.book[:2]", "Range :2")]
+        [InlineData("$.book[0:10:2]", "Range 0:10:2")]
+        [InlineData("$.book[?(@.isbn)]", "QueryPath @.isbn")]
+        [InlineData("$.a[?(@.b || @.c && @.d)]", "QueryLogical @.c&&@.d")]
+        [InlineData("$.book.length()", "Function length()")]
+        [InlineData("@.title.contains('x', 2)", "FunctionParameter 2")]
+        public void ReachesVisitMethodOfConstruct(string expression, string rule)
+        {
+            var (errors, rules) = Parse(expression);
+            Assert.Equal(0, errors);
+            Assert.Contains(rule, rules);
+        }
+
+        [Theory]
+        [InlineData("$.book[?(@.price <)]")]
+        [InlineData("$.")]
+        [InlineData("book")]
+        [InlineData("$[0,'a']")]
+        [InlineData("$.a[?(@.b)")]
+        [InlineData("$.a $.b")]
+        public void ReportsSyntaxErrors(string expression)
+        {
+            Assert.NotEqual(0, Parse(expression).Errors);
+        }
+
+        [Theory]
+        [InlineData("@.a<=1", "@ . a <= 1")]
+        [InlineData("@.a<1", "@ . a < 1")]
+        [InlineData("$..a", "$ .. a")]
+        [InlineData(@"'it\'s'", @"'it\'s'")]
+        [InlineData("[-2:]", "[ -2 : ]")]
+        public void LexesTokens(string input, string tokens)
+        {
+            var lexed = new JsonPathLexer(new AntlrInputStream(input)).GetAllTokens().Select(t => t.Text);
+            Assert.Equal(tokens.Split(' '), lexed);
+        }
+    }
+}
