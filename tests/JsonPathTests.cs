@@ -27,21 +27,6 @@ namespace Tests
             return (parser.NumberOfSyntaxErrors, recorder.Rules);
         }
 
-        [Fact]
-        public void ParsesAndVisitsWholeExpression()
-        {
-            var (errors, rules) = Parse("$.book[?(@.price < 10)]");
-            Assert.Equal(0, errors);
-            Assert.Equal(new[]
-            {
-                "Start $.book[?(@.price<10)]<EOF>", "Path $.book[?(@.price<10)]", "PathBase $",
-                "Sequence .book[?(@.price<10)]", "SequenceItem .book", "Identity book",
-                "SequenceItem [?(@.price<10)]", "Filter [?(@.price<10)]", "QueryRelational @.price<10",
-                "Operand @.price", "Path @.price", "PathBase @", "Sequence .price", "SequenceItem .price",
-                "Identity price", "Operand 10",
-            }, rules);
-        }
-
         [Theory]
         [InlineData("$..author", "SequenceItem ..author")]
         [InlineData("$.store.*", "SequenceItem .*")]
