@@ -1,43 +1,33 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Antlr4.Runtime;
-using Antlr4.Runtime.Tree;
+using JsonPath.Example;
 using Xunit;
 
 namespace Tests
 {
     public class JsonPathTests
     {
-        private class Recorder : JsonPathBaseVisitor<object?>
-        {
-            public List<string> Rules { get; } = new();
-
-            public override object? VisitChildren(IRuleNode node)
-            {
-                Rules.Add($"{node.GetType().Name[..^7]} {node.GetText()}");
-                return base.VisitChildren(node);
-            }
-        }
-
         private static (int Errors, List<string> Rules) Parse(string expression)
         {
             var parser = new JsonPathParser(new CommonTokenStream(new JsonPathLexer(new AntlrInputStream(expression))));
-            var recorder = new Recorder();
-            recorder.Visit(parser.start());
-            return (parser.NumberOfSyntaxErrors, recorder.Rules);
+            var output = new StringWriter();
+            new RulePrinter(output).Visit(parser.start());
+            return (parser.NumberOfSyntaxErrors, output.ToString().Split('\n').Select(line => line.Trim()).ToList());
         }
 
         [Theory]
-        [InlineData("$..author", "SequenceItem ..author")]
-        [InlineData("$.store.*", "SequenceItem .*")]
-        [InlineData("$.book[0,2]", "Bracket [0,2]")]
-        [InlineData("$['store','name']", "String 'name'")]
-        [InlineData("$.book[:2]", "Range :2")]
-        [InlineData("$.book[0:10:2]", "Range 0:10:2")]
-        [InlineData("$.book[?(@.isbn)]", "QueryPath @.isbn")]
-        [InlineData("$.a[?(@.b || @.c && @.d)]", "QueryLogical @.c&&@.d")]
-        [InlineData("$.book.length()", "Function length()")]
-        [InlineData("@.title.contains('x', 2)", "FunctionParameter 2")]
+        [InlineData("$..author", "SequenceItem: ..author")]
+        [InlineData("$.store.*", "SequenceItem: .*")]
+        [InlineData("$.book[0,2]", "Bracket: [0,2]")]
+        [InlineData("$['store','name']", "String: 'name'")]
+        [InlineData("$.book[:2]", "Range: :2")]
+        [InlineData("$.book[0:10:2]", "Range: 0:10:2")]
+        [InlineData("$.book[?(@.isbn)]", "QueryPath: @.isbn")]
+        [InlineData("$.a[?(@.b || @.c && @.d)]", "QueryLogical: @.c&&@.d")]
+        [InlineData("$.book.length()", "Function: length()")]
+        [InlineData("@.title.contains('x', 2)", "FunctionParameter: 2")]
         public void ReachesVisitMethodOfConstruct(string expression, string rule)
         {
             var (errors, rules) = Parse(expression);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Antlr4.Runtime;
 using Antlr4.Runtime.Tree;
 
@@ -22,22 +23,22 @@ namespace JsonPath.Example
                 {
                     return 1;
                 }
-                new RulePrinter().Visit(tree);
+                new RulePrinter(Console.Out).Visit(tree);
             }
             return 0;
         }
     }
 
     /// <summary>
-    /// Prints each visited rule's name and matched text, indented by depth.
+    /// Writes each visited rule's name and matched text to <paramref name="output"/>, indented by depth.
     /// </summary>
-    public class RulePrinter : JsonPathBaseVisitor<object?>
+    public class RulePrinter(TextWriter output) : JsonPathBaseVisitor<object?>
     {
         /// <inheritdoc/>
         public override object? VisitChildren(IRuleNode node)
         {
             var context = (ParserRuleContext)node;
-            Console.WriteLine($"{new string(' ', 2 * context.Depth() - 2)}{context.GetType().Name[..^7]}: {context.GetText()}");
+            output.WriteLine($"{new string(' ', 2 * context.Depth() - 2)}{context.GetType().Name[..^7]}: {context.GetText()}");
             return base.VisitChildren(node);
         }
     }
