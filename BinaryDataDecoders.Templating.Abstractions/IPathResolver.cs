@@ -13,7 +13,7 @@ namespace BinaryDataDecoders.Templating.Abstractions
         /// <paramref name="path"/>
         /// </summary>
         /// <param name="path">
-        /// The dot-delmited path of the item 
+        /// The dot-delimited path of the item 
         /// requested. For example, <c>property.sub-property</c>
         /// </param>
         /// <returns>The matching item or <c>null</c></returns>
